@@ -28,8 +28,7 @@ public static class Program
 			GameObject a = words.Length > 1 ? GameObject.Find(words[1]) : null;
 			GameObject b = words.Length > 2 ? GameObject.Find(words[2]) : null;
 			int count = words.Length > 1 && int.TryParse(words[words.Length - 1], out int n) ? n : 1;
-			KeyCode key = KeyCode.Space;
-			if ((command == "down" || command == "up") && words.Length == 2 && Enum.TryParse(words[1], out key))
+			if ((command == "down" || command == "up") && words.Length == 2 && Enum.TryParse(words[1], out KeyCode key))
 			{
 				if (command == "down")
 				{

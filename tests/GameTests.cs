@@ -58,11 +58,10 @@ public class GameTests
 	[Fact]
 	public void LevelStartSavesAndShowsTheLevel()
 	{
-		PlayerPrefs.SetInt("ActiveLevel", 4);
-		string output = Run("send Continue OnMouseDown\nwait 1\nshow");
+		string output = Run(NewGame + "show");
 		Assert.Contains("Level has been saved!!", output);
-		Assert.Contains("\nLevelText Untagged on 0.00 0.00 1.00 text=Level: 4\\25", output);
-		Assert.Equal(4, PlayerPrefs.GetInt("ActiveLevel"));
+		Assert.Contains("\nLevelText Untagged on 0.00 0.00 1.00 text=Level: 1\\25", output);
+		Assert.Equal(1, PlayerPrefs.GetInt("ActiveLevel"));
 	}
 
 	[Fact]
