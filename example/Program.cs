@@ -78,9 +78,11 @@ public static class Program
 		{
 			Animator animator = o.GetComponent<Animator>();
 			Text text = o.GetComponent<Text>();
+			Renderer renderer = o.GetComponent<Renderer>();
 			Console.WriteLine(string.Join(" ", o.name, o.tag, o.activeSelf ? "on" : "off", Number(o.transform.position.x), Number(o.transform.position.y), Number(o.transform.localScale.x))
 				+ (animator != null ? " anim=" + (animator.enabled ? "on" : "off") : "")
-				+ (text != null ? " text=" + text.text : ""));
+				+ (text != null ? " text=" + text.text : "")
+				+ (renderer != null ? " render=" + (renderer.enabled ? "on" : "off") : ""));
 		}
 	}
 
@@ -133,7 +135,7 @@ public static class Program
 		goal.SuccessDialogue = Make("Success");
 		goal.SuccessDialogue.SetActive(false);
 		goal.SuccessDialogue.AddComponent<gotoMainMenu>();
-		Make("Banner").AddComponent<ActivateSucces>();
+		Make("Banner").AddComponent<Renderer>().gameObject.AddComponent<ActivateSucces>();
 		GameObject levelText = Make("LevelText");
 		levelText.AddComponent<showLevel>().DispLevel = levelText.AddComponent<Text>();
 		Make("Bomb", "Bomb").AddComponent<OnExplodeAction>();

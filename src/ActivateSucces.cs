@@ -10,17 +10,17 @@ public class ActivateSucces : MonoBehaviour
 
 	/// <summary>
 	/// Visibility follows the stored flag every frame, so setting the pref is enough to show or
-	/// hide this object.
+	/// hide this object; only its renderer is switched, so this keeps running while hidden.
 	/// </summary>
 	public virtual void Update()
 	{
 		if (PlayerPrefs.GetInt("ActivateSuccess") == 1)
 		{
-			this.gameObject.SetActive(true);
+			this.gameObject.GetComponent<Renderer>().enabled = true;
 		}
 		else
 		{
-			this.gameObject.SetActive(false);
+			this.gameObject.GetComponent<Renderer>().enabled = false;
 		}
 	}
 

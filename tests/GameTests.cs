@@ -181,10 +181,10 @@ public class GameTests
 	[Fact]
 	public void BannerFollowsActivateSuccess()
 	{
+		Assert.Contains("\nBanner Untagged on 0.00 0.00 1.00 render=off", Show(NewGame));
 		PlayerPrefs.SetInt("ActivateSuccess", 1);
-		Assert.Contains("\nBanner Untagged on", Show(NewGame));
-		PlayerPrefs.SetInt("ActivateSuccess", 0);
-		Assert.Contains("\nBanner Untagged off", Show(NewGame));
+		Engine.Frame();
+		Assert.True(GameObject.Find("Banner").GetComponent<Renderer>().enabled);
 	}
 
 	[Fact]

@@ -151,6 +151,11 @@ namespace UnityEngine
 	{
 	}
 
+	public class Renderer : Component
+	{
+		public bool enabled = true;
+	}
+
 	public class MonoBehaviour : Behaviour
 	{
 		internal bool started;
