@@ -15,7 +15,7 @@ public class gotoMainMenu : MonoBehaviour
 	{
 		// Returns to the "main menu" scene once more than 3 seconds have passed.
 		this.timer += Time.deltaTime;
-		if (!(this.timer <= 3))
+		if (this.timer > 3)
 		{
 			Application.LoadLevel("main menu");
 		}

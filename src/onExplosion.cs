@@ -19,7 +19,7 @@ public class onExplosion : MonoBehaviour
 	public virtual void Update()
 	{
 		this.timer += Time.deltaTime;
-		if (!(this.timer <= 0.5f))
+		if (this.timer > 0.5f)
 		{
 			UnityEngine.Object.Destroy(this.gameObject);
 			UnityEngine.Object.Destroy(this.BadGuy);
