@@ -23,14 +23,10 @@ public class BadGuy : MonoBehaviour
 	/// </summary>
 	public virtual void Update()
 	{
-		float a = this.gameObject.transform.position.x + this.speedX * Time.deltaTime * this.invert;
 		Vector3 position = this.gameObject.transform.position;
-		position.x = a;
+		position.x += this.speedX * Time.deltaTime * this.invert;
+		position.y += this.speedY * Time.deltaTime * this.invert;
 		this.gameObject.transform.position = position;
-		float a2 = this.gameObject.transform.position.y + this.speedY * Time.deltaTime * this.invert;
-		Vector3 position2 = this.gameObject.transform.position;
-		position2.y = a2;
-		this.gameObject.transform.position = position2;
 	}
 
 	/// <summary>

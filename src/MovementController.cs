@@ -30,14 +30,12 @@ public class MovementController : MonoBehaviour
 	/// </summary>
 	public virtual void OnMouseDown()
 	{
-		bool k = true;
 		Debug.Log("## User has just pressed a mouse button ##");
 		this.animCTRL.enabled = true;
-		if (this.changeDir == k)
+		if (this.changeDir)
 		{
-			float a = Player.transform.localScale.x * -1;
 			Vector3 localScale = Player.transform.localScale;
-			localScale.x = a;
+			localScale.x *= -1;
 			Player.transform.localScale = localScale;
 		}
 	}
@@ -49,14 +47,10 @@ public class MovementController : MonoBehaviour
 	public virtual void OnMouseDrag()
 	{
 		Debug.Log("Dragging.js");
-		float a = Player.transform.position.x + this.MovX;
 		Vector3 position = Player.transform.position;
-		position.x = a;
+		position.x += this.MovX;
+		position.y += this.MovY;
 		Player.transform.position = position;
-		float a2 = Player.transform.position.y + this.MovY;
-		Vector3 position2 = Player.transform.position;
-		position2.y = a2;
-		Player.transform.position = position2;
 	}
 
 	/// <summary>
@@ -65,14 +59,12 @@ public class MovementController : MonoBehaviour
 	/// </summary>
 	public virtual void OnMouseUp()
 	{
-		bool k = true;
 		Debug.Log("## OnMouseUp Called ##");
 		this.animCTRL.enabled = false;
-		if (this.changeDir == k)
+		if (this.changeDir)
 		{
-			float a = Player.transform.localScale.x * -1;
 			Vector3 localScale = Player.transform.localScale;
-			localScale.x = a;
+			localScale.x *= -1;
 			Player.transform.localScale = localScale;
 		}
 	}

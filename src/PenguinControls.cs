@@ -21,34 +21,30 @@ public class PenguinControls : MonoBehaviour
 	{
 		if (Input.GetKey(KeyCode.UpArrow))
 		{
-			float a = this.transform.position.y + 3.14f * Time.deltaTime;
 			Vector3 position = this.transform.position;
-			position.y = a;
+			position.y += 3.14f * Time.deltaTime;
 			this.transform.position = position;
 			this.animCTRL.enabled = true;
 		}
 		if (Input.GetKey(KeyCode.DownArrow))
 		{
-			float a2 = this.transform.position.y - 3.14f * Time.deltaTime;
-			Vector3 position2 = this.transform.position;
-			position2.y = a2;
-			this.transform.position = position2;
+			Vector3 position = this.transform.position;
+			position.y -= 3.14f * Time.deltaTime;
+			this.transform.position = position;
 			this.animCTRL.enabled = true;
 		}
 		if (Input.GetKey(KeyCode.LeftArrow))
 		{
-			float a3 = this.transform.position.x - 3.14f * Time.deltaTime;
-			Vector3 position3 = this.transform.position;
-			position3.x = a3;
-			this.transform.position = position3;
+			Vector3 position = this.transform.position;
+			position.x -= 3.14f * Time.deltaTime;
+			this.transform.position = position;
 			this.animCTRL.enabled = true;
 		}
 		if (Input.GetKey(KeyCode.RightArrow))
 		{
-			float a4 = this.transform.position.x + 3.14f * Time.deltaTime;
-			Vector3 position4 = this.transform.position;
-			position4.x = a4;
-			this.transform.position = position4;
+			Vector3 position = this.transform.position;
+			position.x += 3.14f * Time.deltaTime;
+			this.transform.position = position;
 			this.animCTRL.enabled = true;
 		}
 		// Stops the animation when any arrow is released, even if another arrow is still held.

@@ -14,14 +14,10 @@ public class cubePos : MonoBehaviour
 	/// </summary>
 	public virtual void Update()
 	{
-		float a = PlayerPrefs.GetFloat("MovX");
 		Vector3 position = this.gameObject.transform.position;
-		position.x = a;
+		position.x = PlayerPrefs.GetFloat("MovX");
+		position.y = PlayerPrefs.GetFloat("MovY");
 		this.gameObject.transform.position = position;
-		float a2 = PlayerPrefs.GetFloat("MovY");
-		Vector3 position2 = this.gameObject.transform.position;
-		position2.y = a2;
-		this.gameObject.transform.position = position2;
 	}
 
 	public virtual void Main()

@@ -23,9 +23,8 @@ public class movPengu : MonoBehaviour
 	/// </summary>
 	public virtual void RepeatButton()
 	{
-		float a = penguin.transform.position.x + 1 * Time.deltaTime;
 		Vector3 position = penguin.transform.position;
-		position.x = a;
+		position.x += 1 * Time.deltaTime;
 		penguin.transform.position = position;
 		Debug.Log("Repeat Button Count");
 	}
